@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// This class has no members.
+/// </summary>
+public class BoardThings : MonoBehaviour 
+{
+	
+}
