@@ -45,6 +45,8 @@ public class ChooseLocation : ParentScene {
 	
 	public Audio mc_audio;
 	
+	public Ocenka mc_ocenka;
+	
 	private bool m_mapIsCleacked;
 	private bool m_ratingIsCleacked;
 	
@@ -141,13 +143,9 @@ public class ChooseLocation : ParentScene {
 						
 						mc_audio.f_playPlayer(0);
 						
-						// Index 3 is the map locked behind rating; hiding its button unlocks it
-						// for this session and stat_setRating keeps it unlocked on the next build.
-						ml_locations[3].obj_button.SetActive(false);
-						
-						View.stat_setRating = 1;
-
-						ManagerGoogle.f_AssessYourGoogle();
+						// Index 3 is the map locked behind rating; the prompt unlocks it when the
+						// player rates now.
+						mc_ocenka.f_turnOnOcenka();
 
 				}
 				else if (m_button_item_isClicked) {

@@ -247,11 +247,15 @@ public class DB : MonoBehaviour
     /// </summary>
     public List<DataFor_Hair> ml_hair = new List<DataFor_Hair>();
     // Start is called before the first frame update
+    void Awake()
+    {
+        // Loads in Awake so that the character reads in Start, and every other Awake that reads
+        // numOfOpenClothes, see saved values rather than only defaults.
+        loadStartData();
+    }
+
     void Start()
     {
-        // Loads first so that the character reads below see saved values rather than only
-        // defaults.
-        loadStartData();
         // Shared cursor into the current scene's flag string. It advances once per item and is
         // reset to 0 at the start of each scene. Inserting, removing or reordering an Add call
         // shifts the flags of every later item in that scene.

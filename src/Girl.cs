@@ -343,6 +343,7 @@ public class Girl : MonoBehaviour {
 		}
 		if (_flag) {
 			m_taskIsRecieved = false;
+			StartCoroutine ("c_stars");
 			// Integer halving: 28 or 29 opened items gives 14, 56 or 57 gives 28.
 			if (DB.numOfOpenClothes / 2 == 14 || DB.numOfOpenClothes / 2 == 28) {
 				mc_view.f_changeLocation (8);

@@ -58,6 +58,7 @@ public class Task : MonoBehaviour {
 					mc_girl.f_turnOffTask();
 				}else if(mc_button_item.m_index==but_facebook){
 				}else if(mc_button_item.m_index==but_photo){
+					mc_view.f_FB_ScreenPhoto();
 				}
 			}
 		}
