@@ -87,8 +87,9 @@ public class JobTests
 		Assert.Contains("index=3", game.Output);
 		Assert.Contains("audio Game/Audio/Music clip=back_3", game.Show());
 		game.Tap("Room 3/Back ");
-		game.Tap("ChooseLocation/Back ");
-		Assert.EndsWith("index=8", game.Scene);
+		Assert.Equal("index=1", game.Scene);
+		game.Run("key Escape");
+		Assert.Equal("index=8", game.Scene);
 	}
 
 	[Fact]
@@ -251,6 +252,9 @@ public class JobTests
 		Assert.True(PhotoWatch.s_hidden);
 		Assert.NotNull(game.Line("Task/Popup/Photo "));
 		Assert.NotNull(game.Line("Task/Popup/Close "));
+		game.Run("key Escape");
+		Assert.Null(game.Line("Task/Popup/"));
+		Assert.Equal("index=2", game.Scene);
 	}
 
 	/// <summary>Sees, at the end of a frame, whether the popup's buttons were hidden.</summary>

@@ -66,13 +66,15 @@ public class PartTests
 		GAB.f_Track_Timing(new GAB_Timing(GAB_Timing.Category.GoTo, "open", 0.25f, "menu"));
 		GAB.f_Track_Purchase(new GAB_Purchase(new GAB_Transaction("t-1", "shop", "19.99", "0", "0", "RUB"), new GAB_Item("t-1", "dress", "1234", "clothes", "19.99", "1", "RUB")));
 		GAB.f_Track_SessionStop();
-		string hits = string.Join("\n", collector.Wait(7));
+		ManagerGoogle.f_AssessYourGoogle();
+		string hits = string.Join("\n", collector.Wait(8));
 		Assert.Contains("t=appview&cd=dressup.Default", hits);
 		Assert.Contains("t=event&ec=GameScena&ea=Fruits&el=menu&ev=3", hits);
 		Assert.Contains("t=timing&utc=GoTo&utv=open&utt=250&utl=menu", hits);
 		Assert.Contains("t=transaction&ti=t-1&ta=shop&tr=19.99&tt=0&ts=0&cu=RUB", hits);
 		Assert.Contains("t=item&ti=t-1&in=dress&ic=1234&iv=clothes&ip=19.99&iq=1&cu=RUB", hits);
 		Assert.Contains("sc=end", hits);
+		Assert.Contains("t=event&ec=GoTo&ea=AssessGoogle&el=ManagerGoogle", hits);
 	}
 
 	[Fact]
