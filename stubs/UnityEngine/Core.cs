@@ -84,8 +84,6 @@ namespace UnityEngine
 		public Transform transform { get; }
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") {}
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -153,7 +151,6 @@ namespace UnityEngine
 		public Collider collider => GetComponent<Collider>();
 		public T GetComponent<T>() where T : class => m_gameObject.GetComponent<T>();
 		public bool CompareTag(string value) => m_gameObject.CompareTag(value);
-		public void SendMessage(string methodName, object value) => m_gameObject.SendMessage(methodName, value);
 		internal virtual void OnAdded() {}
 	}
 

@@ -11,14 +11,13 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public enum RuntimePlatform { WindowsEditor = 7, Android = 11 }
-	public enum KeyCode { None = 0, Escape = 27 }
+	public enum RuntimePlatform { Android = 11 }
+	public enum KeyCode { Escape = 27 }
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 	public enum SystemLanguage { Chinese = 6, English = 10, French = 14, German = 15, Indonesian = 20, Italian = 21, Japanese = 22, Portuguese = 28, Russian = 30, Spanish = 34, Unknown = 42 }
 
 	public struct Touch
 	{
-		public int fingerId;
 		public TouchPhase phase;
 		public Vector2 position, deltaPosition;
 	}
@@ -126,7 +125,6 @@ namespace UnityEngine
 		static readonly HttpClient s_http = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		volatile bool m_done;
 		public string error { get; private set; }
-		public string text { get; private set; }
 		public bool isDone => m_done;
 
 		public WWW(string url, WWWForm form)
@@ -146,7 +144,6 @@ namespace UnityEngine
 				try
 				{
 					var response = await s_http.PostAsync(target, content);
-					text = await response.Content.ReadAsStringAsync();
 					if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
 				}
 				catch (Exception e) { error = e.Message; }

@@ -55,7 +55,6 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 5f;
 		public int cullingMask = -1;
 		public float nearClipPlane = 0.3f;
@@ -150,7 +149,7 @@ namespace UnityEngine
 		public static Resolution currentResolution => new Resolution { width = width, height = height };
 	}
 
-	public enum TextureFormat { RGB24 = 3, RGBA32 = 4 }
+	public enum TextureFormat { RGB24 = 3 }
 
 	public class Texture2D : Object
 	{
