@@ -246,7 +246,6 @@ public class DB : MonoBehaviour
     /// hairstyle's character in the hair string.
     /// </summary>
     public List<DataFor_Hair> ml_hair = new List<DataFor_Hair>();
-    // Start is called before the first frame update
     void Awake()
     {
         // Loads in Awake so that the character reads in Start, and every other Awake that reads
@@ -254,6 +253,7 @@ public class DB : MonoBehaviour
         loadStartData();
     }
 
+    // Start is called before the first frame update
     void Start()
     {
         // Shared cursor into the current scene's flag string. It advances once per item and is

@@ -71,7 +71,7 @@ public class JobTests
 		Assert.DoesNotContain("sprite=UI/lock at=480", game.Show());
 		Assert.Equal(30, DB.numOfOpenClothes);
 		game.Run("key Escape");
-		Assert.EndsWith("index=0", game.Scene);
+		Assert.Equal("index=0", game.Scene);
 	}
 
 	[Fact]
@@ -158,7 +158,7 @@ public class JobTests
 		Assert.Contains("sprite=0_DOM/down/0 ", game.Line("Girl/Figure/Slot 3 "));
 		Assert.Null(game.Line("Girl/Figure/Slot 5 "));
 		game.Run("key Escape");
-		Assert.EndsWith("index=1", game.Scene);
+		Assert.Equal("index=1", game.Scene);
 	}
 
 	/// <summary>Puts on each piece of the target shown on the small figure, through the wardrobe.</summary>
