@@ -54,14 +54,17 @@ public static class Main {
 		GameObject obj_girl_card = f_sprite("Girl card", tr_prefabs, Vector3.zero, "GIRLS/card/0", "choose_girlloc");
 		ChooseGirl_Item mc_girl_card = obj_girl_card.AddComponent<ChooseGirl_Item>();
 		mc_girl_card.m_location = obj_girl_card.GetComponent<SpriteRenderer>();
-		// A lock's collider lies over its card, so a tap on a locked card reaches no card.
+		// A lock's collider covers its whole card, so a tap on a locked card reaches no card.
 		mc_girl_card.obj_button = f_sprite("Lock", obj_girl_card.transform, new Vector3(0f, 0.1f, -0.1f), "UI/lock", "Untagged");
+		mc_girl_card.obj_button.GetComponent<BoxCollider>().size = obj_girl_card.GetComponent<BoxCollider>().size;
+		mc_girl_card.obj_button.GetComponent<BoxCollider>().center = new Vector3(0f, -0.1f, 0f);
 		mc_girl_card.progress_bar = f_sprite("Progress", obj_girl_card.transform, new Vector3(0f, -0.3f, -0.1f), "LOCK/0", null).GetComponent<SpriteRenderer>();
 
 		GameObject obj_map_card = f_sprite("Map card", tr_prefabs, Vector3.zero, "MAPS/0", "choose_location");
 		ChooseLocation_Item mc_map_card = obj_map_card.AddComponent<ChooseLocation_Item>();
 		mc_map_card.m_location = obj_map_card.GetComponent<SpriteRenderer>();
 		mc_map_card.obj_button = f_sprite("Lock", obj_map_card.transform, new Vector3(0f, 0f, -0.1f), "UI/lock", "Untagged");
+		mc_map_card.obj_button.GetComponent<BoxCollider>().size = obj_map_card.GetComponent<BoxCollider>().size;
 		mc_map_card.obj_button.SetActive(false);
 
 		GameObject obj_cupboard_item = f_object("Wardrobe item", tr_prefabs, Vector3.zero);

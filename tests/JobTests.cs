@@ -70,6 +70,9 @@ public class JobTests
 		game.Run("wait 3.5");
 		Assert.DoesNotContain("sprite=UI/lock at=480", game.Show());
 		Assert.Equal(30, DB.numOfOpenClothes);
+		// Card 4 stays locked: a tap on its corner, off the lock's sprite, does not open it.
+		game.Run("drag 700 320 300 320", "wait 2", "tap 590 280", "wait 1");
+		Assert.Equal("index=8", game.Scene);
 		game.Run("key Escape");
 		Assert.Equal("index=0", game.Scene);
 	}
@@ -87,6 +90,10 @@ public class JobTests
 		Assert.Contains("index=3", game.Output);
 		Assert.Contains("audio Game/Audio/Music clip=back_3", game.Show());
 		game.Tap("Room 3/Back ");
+		Assert.Equal("index=1", game.Scene);
+		for (int i = 0; i < 4; i++) game.Run("drag 700 320 300 320", "wait 1");
+		Assert.Contains("sprite=UI/1_day at=480,288", game.Show());
+		game.Run("tap 620 200", "wait 1");
 		Assert.Equal("index=1", game.Scene);
 		game.Run("key Escape");
 		Assert.Equal("index=8", game.Scene);
