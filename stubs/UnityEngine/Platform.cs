@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Reflection;
 using System.Text;
-using System.Threading.Tasks;
 
 namespace UnityEngine
 {
@@ -118,14 +117,13 @@ namespace UnityEngine
 		public byte[] data => Encoding.UTF8.GetBytes(string.Join("&", m_fields));
 	}
 
-	/// <summary>A real HTTP POST of the form. The host of the address is replaced by the setting
-	/// GAME_WWW_HOST (this machine); without it nothing is sent and `error` says so.</summary>
+	/// <summary>A real HTTP POST of the form, ended before the constructor returns. The host of the
+	/// address is replaced by the setting GAME_WWW_HOST (this machine); without it nothing is sent
+	/// and `error` says so.</summary>
 	public class WWW
 	{
 		static readonly HttpClient s_http = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
-		volatile bool m_done;
 		public string error { get; private set; }
-		public bool isDone => m_done;
 
 		public WWW(string url, WWWForm form)
 		{
@@ -133,22 +131,17 @@ namespace UnityEngine
 			if (string.IsNullOrEmpty(host))
 			{
 				error = "no network here: GAME_WWW_HOST is not set";
-				m_done = true;
 				return;
 			}
 			var target = new Uri("http://" + host + new Uri(url).PathAndQuery);
 			var content = new ByteArrayContent(form.data);
 			content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/x-www-form-urlencoded");
-			Task.Run(async () =>
+			try
 			{
-				try
-				{
-					var response = await s_http.PostAsync(target, content);
-					if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
-				}
-				catch (Exception e) { error = e.Message; }
-				finally { m_done = true; }
-			});
+				var response = s_http.Send(new HttpRequestMessage(HttpMethod.Post, target) { Content = content });
+				if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
+			}
+			catch (Exception e) { error = e.Message; }
 		}
 	}
 
