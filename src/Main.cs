@@ -200,7 +200,6 @@ public static class Main {
 
 		NewThing mc_new_thing = f_object("NewThing", tr, Vector3.zero).AddComponent<NewThing>();
 		mc_new_thing.obj = f_sprite("Popup", mc_new_thing.transform, new Vector3(0f, 0f, -5f), "UI/new_thing", "new_thing");
-		mc_new_thing.obj.AddComponent<BoxCollider>();
 		mc_new_thing.obj.SetActive(false);
 		mc_new_thing.girlTaskObj = f_sprite("Task mark", mc_girl.obj_back_girl.transform, new Vector3(0.3f, 0.4f, -0.1f), "UI/task", null);
 		mc_new_thing.mc_girl = mc_girl;
