@@ -39,13 +39,6 @@ public class PartTests
 			});
 		}
 
-		public string[] Wait(int count)
-		{
-			var until = DateTime.Now.AddSeconds(10);
-			while (m_bodies.Count < count && DateTime.Now < until) { Player.Frame(); System.Threading.Thread.Sleep(10); }
-			return m_bodies.ToArray();
-		}
-
 		public void Dispose() => m_listener.Close();
 	}
 
@@ -56,7 +49,7 @@ public class PartTests
 		Environment.SetEnvironmentVariable("GAME_ANDROID_ID", "a1b2");
 		using var game = new Game(host: collector.m_host);
 		Environment.SetEnvironmentVariable("GAME_ANDROID_ID", null);
-		string start = collector.Wait(1).Single();
+		string start = collector.m_bodies.Single();
 		Assert.StartsWith("/collect?v=1&tid=UA-00000000-1&cid=a1b2&an=dressup&av=dressup_Google_Dress%20Up&sr=960x640&vp=960x640&ul=English&sc=start", start);
 		Assert.Contains("Analitics.Init UA-00000000-3", game.Output);
 		Assert.Contains("Analitics.SendEvent FromMarket Google", game.Output);
@@ -67,7 +60,7 @@ public class PartTests
 		GAB.f_Track_Purchase(new GAB_Purchase(new GAB_Transaction("t-1", "shop", "19.99", "0", "0", "RUB"), new GAB_Item("t-1", "dress", "1234", "clothes", "19.99", "1", "RUB")));
 		GAB.f_Track_SessionStop();
 		ManagerGoogle.f_AssessYourGoogle();
-		string hits = string.Join("\n", collector.Wait(8));
+		string hits = string.Join("\n", collector.m_bodies);
 		Assert.Contains("t=appview&cd=dressup.Default", hits);
 		Assert.Contains("t=event&ec=GameScena&ea=Fruits&el=menu&ev=3", hits);
 		Assert.Contains("t=timing&utc=GoTo&utv=open&utt=250&utl=menu", hits);
@@ -88,7 +81,7 @@ public class PartTests
 		using var collector = new Collector();
 		first.Dispose();
 		using var game = new Game(first.m_data, host: collector.m_host);
-		Assert.Contains("&cid=" + Uri.EscapeDataString(id) + "&", collector.Wait(1).Single());
+		Assert.Contains("&cid=" + Uri.EscapeDataString(id) + "&", collector.m_bodies.Single());
 	}
 
 	[Fact]
