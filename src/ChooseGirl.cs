@@ -90,6 +90,8 @@ public class ChooseGirl : ParentScene
 					// A new press cancels any snap animation still running, so the finger takes
 					// over the scroll.
 					StopCoroutine("continueMoving");
+					// A new touch starts with no swipe speed; only its own drag frames set one.
+					m_X_deltaPosition = 0f;
 					m_ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 					if(Physics.Raycast (m_ray, out m_hit, 10f))
 					{
@@ -254,6 +256,10 @@ public class ChooseGirl : ParentScene
 							else if(obj_scroll.localPosition.x < m_RightPosition)
 							{
 								m_delta_moving_K = 1f + (obj_scroll.localPosition.x - m_RightPosition);
+							}
+							else
+							{
+								m_delta_moving_K = 1f;
 							}
 
 							obj_scroll.localPosition = new Vector3(obj_scroll.localPosition.x + m_delta_moving * m_delta_moving_K, obj_scroll.localPosition.y, obj_scroll.localPosition.z);

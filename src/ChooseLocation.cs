@@ -90,6 +90,9 @@ public class ChooseLocation : ParentScene {
 				// Stopped by name, which only works because it is also started by its string name.
 				StopCoroutine ("continueMoving");
 				
+				// A new touch starts with no swipe speed; only its own drag frames set one.
+				m_X_deltaPosition = 0f;
+				
 				m_ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 				
 				if (Physics.Raycast (m_ray.origin, m_ray.direction, out m_hit, 10)) {
@@ -108,6 +111,11 @@ public class ChooseLocation : ParentScene {
 					else if(m_hit.collider.CompareTag ("rating") && !isCouratineGo)
 					{
 						m_ratingIsCleacked = true;
+						
+						// The lock sits on its map, so the map's movement tells a drag from a tap.
+						mc_choose_location_item = m_hit.collider.transform.parent.GetComponent<ChooseLocation_Item>();
+						
+						m_coord = mc_choose_location_item.transform.position.x;
 					}
 					else if (m_hit.collider.CompareTag ("button"))
 					{
@@ -237,7 +245,7 @@ public class ChooseLocation : ParentScene {
 				
 				if (touch.phase == TouchPhase.Moved) {
 					
-					if (m_mapIsCleacked) {
+					if (m_mapIsCleacked || m_ratingIsCleacked) {
 						// Moving the map beyond 0.02 world units turns the tap into a drag and
 						// cancels both tap flags.
 						if (mc_choose_location_item.transform.position.x - m_coord > 0.02
@@ -257,6 +265,8 @@ public class ChooseLocation : ParentScene {
 						m_delta_moving_K = 1f - obj_scroll.localPosition.x;
 					} else if (obj_scroll.localPosition.x < m_RightPosition) {
 						m_delta_moving_K = 1f + (obj_scroll.localPosition.x - m_RightPosition);
+					} else {
+						m_delta_moving_K = 1f;
 					}
 				
 					obj_scroll.localPosition = new Vector3(obj_scroll.localPosition.x

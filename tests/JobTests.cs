@@ -52,7 +52,8 @@ public class JobTests
 		using var game = new Game(prefs: "numOfOpenClothes int 27");
 		game.Tap("MainMenu/Play ");
 		Assert.Contains("sprite=LOCK/13 ", game.Show());
-		game.Run("drag 700 320 300 320", "wait 2");
+		// A tap off the cards after a fast drag leaves the snapped card where it is.
+		game.Run("drag 700 320 300 320", "wait 2", "tap 480 600", "wait 2");
 		Assert.Contains("at=480,128", game.Line("sprite=GIRLS/card/1 "));
 		game.Tap("sprite=GIRLS/card/2 ");
 		Assert.DoesNotContain("index=1", game.Output);
@@ -105,14 +106,17 @@ public class JobTests
 		using var game = new Game(language: "German");
 		game.Tap("MainMenu/Play ");
 		game.Tap("sprite=GIRLS/card/0 ");
-		for (int i = 0; i < 3; i++) game.Run("drag 700 320 300 320", "wait 1");
-		// A slow last drag, so that a later tap off the maps does not swipe on.
-		game.Run("drag 600 500 590 500", "wait 1");
+		for (int i = 0; i < 2; i++) game.Run("drag 700 320 300 320", "wait 1");
+		// A press on the lock that drags its map to the centre opens no prompt.
+		game.Run("drag 940 288 540 288", "wait 1");
+		Assert.Null(game.Line("Ocenka/"));
 		game.Tap("tag=rating ");
 		Assert.Contains("sprite=OCENKA/deu ", game.Line("Ocenka/Label "));
 		game.Tap("Ocenka/Later ");
 		Assert.Null(game.Line("Ocenka/"));
 		game.Run("wait 0.1");
+		// The tap on Later, after fast drags, leaves the maps where they are.
+		Assert.Contains("at=480,288", game.Line("tag=rating "));
 		game.Tap("tag=rating ");
 		game.Run("key Escape");
 		Assert.Null(game.Line("Ocenka/"));
