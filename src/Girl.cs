@@ -229,9 +229,10 @@ public class Girl : MonoBehaviour {
 		// Target hair is drawn only from unlocked items past index 0. Random.Range with ints
 		// excludes the upper bound, so with 4 unlocked items num is 1 to 3.
 		int num = Random.Range(1, getCountOfNoneBlockedHair(db.ml_hair));
-		// The target must differ from what is worn: e.g. worn 3 gives 2, worn 1 gives 2.
+		// The target must differ from what is worn: e.g. worn 3 gives 2, worn 2 gives 1, worn 1
+		// gives 2.
 		if (num == ml_girl_items [b_hair_back].m_ml_index) {
-			if (num > 2) {
+			if (num > 1) {
 				num--;
 			} else {
 				num++;
@@ -244,7 +245,7 @@ public class Girl : MonoBehaviour {
 				} else {
 					int temp = Random.Range(1, getCountOfNoneBlocked( db.md_girls_scenes [View.m_currentScene] [i] ));
 					if (temp == ml_girl_items [i].m_ml_index) {
-						if (temp > 2) {
+						if (temp > 1) {
 							temp--;
 						} else {
 							temp++;
@@ -258,7 +259,7 @@ public class Girl : MonoBehaviour {
 
 	/// <summary>
 	/// Returns the index of the first locked item, which equals the count of unlocked items before
-	/// it; 0 if none is locked.
+	/// it; the list's size if none is locked.
 	/// </summary>
 	private int getCountOfNoneBlocked(List<DataFor_Item> list){
 		for (int i = 0; i < list.Count; i++) {
@@ -266,7 +267,7 @@ public class Girl : MonoBehaviour {
 				return i;
 			}
 		}
-		return 0;
+		return list.Count;
 	}
 
 	private int getCountOfNoneBlockedHair(List<DataFor_Hair> list){
@@ -275,7 +276,7 @@ public class Girl : MonoBehaviour {
 				return i;
 			}
 		}
-		return 0;
+		return list.Count;
 	}
 
 	public void f_dressOnForTask() {

@@ -211,6 +211,24 @@ public class PartTests
 	}
 
 	[Fact]
+	public void TaskTarget_AnUnlockedItemPastTheFirstAndNotTheWornOne()
+	{
+		// All hair, earrings 0 to 2 and all shoes of room 2 unlocked.
+		using var game = new Game(prefs: new[] { "hair string " + new string('1', 22),
+			"dom_clothes string 1110000011111111111111100001111000001111000000" });
+		game.EnterRoom();
+		game.Tap("Category 1 ");
+		game.Tap("tag=obj_cupboard_item sprite=0_DOM/earrings_necklaces/2 ");
+		var girl = game.Find<Girl>("Girl");
+		var items = girl.ml_girl_items;
+		var targets = Enumerable.Range(0, 30).Select(_ => { girl.f_dressOnForTask();
+			return (hair: items[Girl.b_hair_back].m_generatedNum, earrings: items[1].m_generatedNum, shoes: items[2].m_generatedNum); }).ToList();
+		Assert.Contains(targets, t => t.hair > 1);
+		Assert.Contains(targets, t => t.shoes > 1);
+		Assert.All(targets, t => Assert.Equal(1, t.earrings));
+	}
+
+	[Fact]
 	public void Catalogue_EachRoomsItemsMatchItsSavedFlagsInOrder()
 	{
 		using var game = new Game();
