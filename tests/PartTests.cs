@@ -111,6 +111,15 @@ public class PartTests
 			Inter.f_InterQuit();
 			Assert.True(Player.m_quit);
 		}
+		using (var failed = new Game())
+		{
+			failed.Run("wait 0.2");
+			var inter = failed.Find<Inter>("ManagerGoogle");
+			inter.OnInterFailedToLoad("no fill");
+			Inter.f_InterQuit();
+			inter.OnInterFailedToLoad("no fill");
+			Assert.True(Player.m_quit);
+		}
 		using var game = new Game();
 		game.Run("wait 0.2");
 		game.Find<View>("View").f_Buy_Admob();

@@ -128,6 +128,11 @@ namespace Ralvoro.Admob.Inter
         {
             print( ">>_Inter_FailedToLoad - " + _response );
             m_isLoading = false;
+            // With no exit ad to show, the app quits as it does without init.
+            if( m_interFinish )
+            {
+                Application.Quit();
+            }
         }
 
         /// <summary>
