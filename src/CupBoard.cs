@@ -56,6 +56,11 @@ public class CupBoard : MonoBehaviour
 	
 	private float m_coord;
 	
+	/// <summary>
+	/// The item that c_startMagicForThing is fading, until it ends.
+	/// </summary>
+	private SpriteRenderer m_magicSprite;
+	
 	void Awake ()
 	{
 
@@ -334,6 +339,12 @@ public class CupBoard : MonoBehaviour
 	{
 		StopCoroutine ("c_startMagicForThing");
 		
+		// A fade cut short still leaves the unlocked item white.
+		if (m_magicSprite != null) {
+			m_magicSprite.color = new Color (1, 1, 1, 1);
+			m_magicSprite = null;
+		}
+		
 		mc_stars_anime.f_leftVisibleStars (0);
 
 	}
@@ -345,6 +356,8 @@ public class CupBoard : MonoBehaviour
 	private IEnumerator c_startMagicForThing (int[] list)
 	{
 		setUnlockedAndSave();
+
+		m_magicSprite = ml_cupboard_items [list[1]].m_spr;
 
 		int num_open_stars = mc_stars_anime.ml_ani_items.Count;
 
@@ -382,6 +395,7 @@ public class CupBoard : MonoBehaviour
 		}
 		
 		ml_cupboard_items [list[1]].m_spr.color = new Color (1, 1, 1, 1);
+		m_magicSprite = null;
 		
 		mc_stars_anime.f_leftVisibleStars (0);
 

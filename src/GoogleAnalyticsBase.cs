@@ -60,11 +60,11 @@ public static class GoogleAnalyticsBase
 			AndroidJavaObject contentResolver = currentActivity.Call<AndroidJavaObject>( "getContentResolver" );
 			AndroidJavaClass clsSecure = new AndroidJavaClass( "android.provider.Settings$Secure" );
 			// Uses the Android ID as the client ID. The fallback below runs only when it comes
-			// back empty.
+			// back empty or null.
 			m_deviceID = clsSecure.CallStatic<string>( "getString", contentResolver, "android_id" );
 
 			// さすがにIDが取れなかったらCookie保存
-			if( m_deviceID.Length == 0 ) 
+			if( string.IsNullOrEmpty( m_deviceID ) ) 
 			{
 				if( !PlayerPrefs.HasKey( key_ID_PLAYER_ANALITICKS ) )
 				{

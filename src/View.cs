@@ -87,6 +87,7 @@ public class View : MonoBehaviour {
 		tex.ReadPixels(new Rect(0, 0, width, height), 0, 0);
 		tex.Apply();
 		byte[] screenshot = tex.EncodeToPNG();
+		Destroy(tex);
 		string path = Application.persistentDataPath + "/screenshot.jpeg";
 		System.IO.FileStream fs = System.IO.File.Open(path, System.IO.FileMode.Create);
 		System.IO.BinaryWriter bw = new System.IO.BinaryWriter(fs);
