@@ -103,7 +103,7 @@ public class ChooseGirl : ParentScene
 						{
 							m_mapIsCleacked = true;
 
-							mc_choose_location_item = m_hit.collider.collider.GetComponent<ChooseGirl_Item>();
+							mc_choose_location_item = m_hit.collider.GetComponent<ChooseGirl_Item>();
 							m_coord = mc_choose_location_item.transform.position.x;
 
 							setChosenGirl(mc_choose_location_item.m_index);
@@ -114,7 +114,7 @@ public class ChooseGirl : ParentScene
 						}
 						else if(m_hit.collider.CompareTag("button"))
 						{
-							mc_button_item = m_hit.collider.collider.GetComponent<Button_Item>();
+							mc_button_item = m_hit.collider.GetComponent<Button_Item>();
 							mc_button_item.f_buttonDown();
 							m_button_item_isClicked = true;
 						}
@@ -462,10 +462,8 @@ public class ChooseGirl : ParentScene
 		{
 			yield return new WaitForSeconds(0.15f);
 
-			SpriteRenderer but_spr = item.obj_button.GetComponent<SpriteRenderer>();
-			but_spr.color = new Color(1f, 1f, 1f, counter -= 0.05f);
-			SpriteRenderer spr = item.progress_bar;
-			spr.color = new Color(1f, 1f, 1f, counter -= 0.05f);
+			item.obj_button.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, counter -= 0.05f);
+			item.progress_bar.color = new Color(1f, 1f, 1f, counter -= 0.05f);
 		}
 		
 		item.setActiveLock(false);

@@ -26,7 +26,7 @@ public class ChooseGirl_Item : MonoBehaviour
 			m_scale = (transform.position.x < 0f) ? transform.position.x * (-1f) : transform.position.x;
 			m_scale = (m_scale < 0.6f) ? 0.6f + (0.6f - m_scale) / 1.5f : 0.6f;
 			transform.localScale = new Vector3(m_scale, m_scale, m_scale);
-			m_isCanPushed = m_scale > 0.9f ? true : false;
+			m_isCanPushed = m_scale > 0.9f;
 
 			float curY = (transform.position.x < 0f) ? transform.position.x * (-1f) : transform.position.x;
 			// The centre card is lowered by up to 0.6 as it approaches x = 0.

@@ -104,7 +104,7 @@ public class ChooseLocation : ParentScene {
 					if (m_hit.collider.CompareTag ("choose_location") && !isCouratineGo) {
 						m_mapIsCleacked = true;
 						
-						mc_choose_location_item = m_hit.collider.collider.GetComponent<ChooseLocation_Item>();
+						mc_choose_location_item = m_hit.collider.GetComponent<ChooseLocation_Item>();
 						
 						m_coord = mc_choose_location_item.transform.position.x;
 					} 
@@ -119,7 +119,7 @@ public class ChooseLocation : ParentScene {
 					}
 					else if (m_hit.collider.CompareTag ("button"))
 					{
-						mc_button_item = m_hit.collider.collider.GetComponent<Button_Item> ();
+						mc_button_item = m_hit.collider.GetComponent<Button_Item> ();
 						mc_button_item.f_buttonDown ();
 						m_button_item_isClicked = true;
 					}
@@ -255,7 +255,7 @@ public class ChooseLocation : ParentScene {
 						}
 					}
 					
-					m_delta_moving = Camera.main.ScreenToWorldPoint((Vector3)touch.position).x - m_delta_position - obj_scroll.position.x;
+					m_delta_moving = Camera.main.ScreenToWorldPoint(touch.position).x - m_delta_position - obj_scroll.position.x;
 
 					m_X_deltaPosition = touch.deltaPosition.x;	
 					
@@ -318,8 +318,6 @@ public class ChooseLocation : ParentScene {
 		obj_scroll.position = new Vector3 (x_finish, obj_scroll.localPosition.y, obj_scroll.localPosition.z);
 		
 		isCouratineGo = false;
-
-		yield break;
 		
 	}
 	

@@ -37,7 +37,7 @@ public class ChooseLocation_Item : MonoBehaviour
 			
 			this.transform.localScale = new Vector3(m_scale, m_scale, m_scale);
 			
-			m_isCanPushed = m_scale > 0.9f ? true : false;
+			m_isCanPushed = m_scale > 0.9f;
 		}
 	}
 	

@@ -146,7 +146,7 @@ public class CupBoard : MonoBehaviour
 					if (m_hit.collider.CompareTag ("obj_cupboard_item") && !isCouratineGo) {
 						m_mapIsCleacked = true;
 						
-						mc_cupboard_item = m_hit.collider.collider.GetComponent<CupBoard_Item> ();
+						mc_cupboard_item = m_hit.collider.GetComponent<CupBoard_Item> ();
 						m_coord = mc_cupboard_item.transform.position.y;
 					} 
 				}
@@ -180,7 +180,7 @@ public class CupBoard : MonoBehaviour
 						}
 					}
 
-					m_delta_moving = Camera.main.ScreenToWorldPoint((Vector3)touch.position).y - m_delta_position - tr_scroll.position.y;
+					m_delta_moving = Camera.main.ScreenToWorldPoint(touch.position).y - m_delta_position - tr_scroll.position.y;
 					print("test = > " + View.m_currentScene);
 					// A scene or category missing from md_maxi throws KeyNotFoundException, caught
 					// here so the drag just does nothing.

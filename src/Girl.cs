@@ -105,7 +105,7 @@ public class Girl : MonoBehaviour {
 
 	private bool f_hair_isMLIndexCanGrow(int _item) {
 		// True while a next hair index exists in db.ml_hair.
-		return ml_girl_items[_item].m_ml_index + 1 < db.ml_hair.Count ? true : false;
+		return ml_girl_items[_item].m_ml_index + 1 < db.ml_hair.Count;
 	}
 
 	private void f_hair_setSprite(int _item, int _sprite) {
@@ -139,41 +139,41 @@ public class Girl : MonoBehaviour {
 		if (_but == b_hair_front) { // b_hair_back and b_hair_front
 			if (!db.ml_hair[_ml_index].isItLocked()) {
 				mc_audio.f_playPlayer(1);
-				ml_girl_items[(int)b_hair_front].m_ml_index = _ml_index;
-				f_hair_setSprite((int)b_hair_front, (int)b_hair_front);
-				ml_girl_items[(int)b_hair_back].m_ml_index = _ml_index;
-				f_hair_setSprite((int)b_hair_back, (int)b_hair_back);
+				ml_girl_items[b_hair_front].m_ml_index = _ml_index;
+				f_hair_setSprite(b_hair_front, b_hair_front);
+				ml_girl_items[b_hair_back].m_ml_index = _ml_index;
+				f_hair_setSprite(b_hair_back, b_hair_back);
 				f_ifCurrentDressedOn();
 			}
 		} else {
 			if (!db.md_girls_scenes[View.m_currentScene][_but][_ml_index].isItLocked()) {
 				mc_audio.f_playPlayer(1);
-				if (_but == (int)d_dress) {
+				if (_but == d_dress) {
 					// Dress and top/bottom are exclusive; switching to a dress clears both halves
 					// and resets their indices.
 					if (m_isDressOrUpDown == d_up || m_isDressOrUpDown == d_down) {
 						m_isDressOrUpDown = d_dress;
-						f_setSprite((int)d_up, _sprNull);
-						f_setSprite((int)d_down, _sprNull);
-						ml_girl_items[(int)d_up].m_ml_index = 0;
-						ml_girl_items[(int)d_down].m_ml_index = 0;
-						ml_girl_items[(int)d_down].ml_items_current_locations [View.m_currentScene - 2] = false;
-						ml_girl_items[(int)d_up].ml_items_current_locations [View.m_currentScene - 2] = false;
-						ml_girl_items[(int)d_dress].ml_items_current_locations [View.m_currentScene - 2] = true;
+						f_setSprite(d_up, _sprNull);
+						f_setSprite(d_down, _sprNull);
+						ml_girl_items[d_up].m_ml_index = 0;
+						ml_girl_items[d_down].m_ml_index = 0;
+						ml_girl_items[d_down].ml_items_current_locations [View.m_currentScene - 2] = false;
+						ml_girl_items[d_up].ml_items_current_locations [View.m_currentScene - 2] = false;
+						ml_girl_items[d_dress].ml_items_current_locations [View.m_currentScene - 2] = true;
 					}
-					ml_girl_items[(int)d_dress].ml_items_current_locations [View.m_currentScene - 2] = true;
-				} else if (_but == (int)d_up || _but == (int)d_down) {
+					ml_girl_items[d_dress].ml_items_current_locations [View.m_currentScene - 2] = true;
+				} else if (_but == d_up || _but == d_down) {
 					// Leaving a dress shows the other half at item 0 so the outfit is not left
 					// half empty.
 					if (m_isDressOrUpDown == d_dress) {
 						m_isDressOrUpDown = _but;
-						f_setSprite((int)d_dress, _sprNull);
-						ml_girl_items[(int)d_dress].ml_items_current_locations [View.m_currentScene - 2] = false;
-						ml_girl_items[(int)d_down].ml_items_current_locations [View.m_currentScene - 2] = true;
-						ml_girl_items[(int)d_up].ml_items_current_locations [View.m_currentScene - 2] = true;
-						ml_girl_items[(int)d_dress].m_ml_index = 0;
+						f_setSprite(d_dress, _sprNull);
+						ml_girl_items[d_dress].ml_items_current_locations [View.m_currentScene - 2] = false;
+						ml_girl_items[d_down].ml_items_current_locations [View.m_currentScene - 2] = true;
+						ml_girl_items[d_up].ml_items_current_locations [View.m_currentScene - 2] = true;
+						ml_girl_items[d_dress].m_ml_index = 0;
 						// The half being chosen is drawn below with the chosen index instead.
-						f_setSprite(_but == (int)d_up ? (int)d_down : (int)d_up, 0);
+						f_setSprite(_but == d_up ? d_down : d_up, 0);
 					}
 				}
 				ml_girl_items[_but].m_ml_index = _ml_index;

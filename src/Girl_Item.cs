@@ -15,6 +15,6 @@ public class Girl_Item : MonoBehaviour {
 	/// A slot matches when the worn index equals the task's target index.
 	/// </summary>
 	public bool f_ifCurrentDressedOn() {
-		return m_ml_index == m_generatedNum ? true : false;
+		return m_ml_index == m_generatedNum;
 	}
 }

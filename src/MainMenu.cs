@@ -40,7 +40,7 @@ public class MainMenu : ParentScene {
 			// Only hits within 10 units count.
 			if (Physics.Raycast (m_ray, out m_hit, 10)) {
 				if (m_hit.collider.CompareTag ("main_menu")) {
-					mc_item = (MainMenu_Item)m_hit.collider.collider.GetComponent <MainMenu_Item>();
+					mc_item = m_hit.collider.GetComponent <MainMenu_Item>();
 					mc_item.f_buttonDown();
 					m_isClicked = true;
 				}

@@ -32,7 +32,7 @@ public class Ocenka : MonoBehaviour {
 			m_ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			if (Physics.Raycast (m_ray, out m_hit, 10)) {
 				if (m_hit.collider.CompareTag ("ocenka")) {
-					mc_button_item = (Button_Item)m_hit.collider.collider.GetComponent<Button_Item>();
+					mc_button_item = m_hit.collider.GetComponent<Button_Item>();
 					mc_button_item.f_buttonDown ();
 					m_button_item_isClicked = true;
 				}

@@ -45,7 +45,7 @@ public class Scene : ParentScene {
 				if(m_hit.collider.CompareTag("button")){
 					// Assumes every collider tagged "button" carries a Button_Item; otherwise the
 					// next line throws.
-					mc_button_item=m_hit.collider.collider.GetComponent<Button_Item>();
+					mc_button_item=m_hit.collider.GetComponent<Button_Item>();
 					mc_button_item.f_buttonDown();
 					m_isClicked=true;
 				}else if(m_hit.collider.CompareTag("task_but")){

@@ -46,7 +46,7 @@ public class StarsAnime : MonoBehaviour {
 	/// </summary>
 	public void f_leftVisibleStars(int count){
 		for(int x=0;x<ml_ani_items.Count;x++){
-			ml_ani_items[x].spr_render.gameObject.SetActive(x<count ? true : false);
+			ml_ani_items[x].spr_render.gameObject.SetActive(x<count);
 		}
 	}
 }

@@ -148,7 +148,6 @@ namespace UnityEngine
 		public Transform transform => m_gameObject.transform;
 		public override string name { get => m_gameObject.name; set => m_gameObject.name = value; }
 		public string tag { get => m_gameObject.tag; set => m_gameObject.tag = value; }
-		public Collider collider => GetComponent<Collider>();
 		public T GetComponent<T>() where T : class => m_gameObject.GetComponent<T>();
 		public bool CompareTag(string value) => m_gameObject.CompareTag(value);
 		internal virtual void OnAdded() {}
