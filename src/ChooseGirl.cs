@@ -18,9 +18,6 @@ public class ChooseGirl : ParentScene
 
 	private int m_currentPosition;
 
-	private const int m_chooseLocation_butLeft = 0,
-					  m_chooseLocation_butRight = 1;
-
 	private Ray m_ray;
 	private RaycastHit m_hit;
 
@@ -81,7 +78,7 @@ public class ChooseGirl : ParentScene
 	{
 		// Input is handled only in scene 8, and only while no scroll coroutine or other transition
 		// is running.
-		if(View.m_currentScene == 8)
+		if(View.m_currentScene == View.m_scene_choose_girl)
 		{
 			if(!isNentGo && !isCouratineGo)
 			{
@@ -133,7 +130,7 @@ public class ChooseGirl : ParentScene
 						{
 							// Only the card scaled up near the centre (m_isCanPushed) opens; a
 							// side card just selects the girl.
-							mc_view.f_changeLocation(m_chooseLocation_butRight);
+							mc_view.f_changeLocation(View.m_scene_chooseLocation);
 						}
 					}
 					else if(m_ratingIsCleacked)
@@ -145,7 +142,7 @@ public class ChooseGirl : ParentScene
 					{
 						mc_button_item.f_buttonUp();
 						m_button_item_isClicked = false;
-						mc_view.f_changeLocation(m_chooseLocation_butLeft);
+						mc_view.f_changeLocation(View.m_scene_mainMenu);
 					}
 					else
 					{						

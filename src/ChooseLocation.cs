@@ -131,7 +131,7 @@ public class ChooseLocation : ParentScene {
 				// the drag branch clears this flag otherwise.
 				if (m_mapIsCleacked) {
 
-					mc_audio.f_playPlayer(0);
+					mc_audio.f_playPlayer(Audio.clip_player_PushButton);
 
 					m_mapIsCleacked = false;
 					
@@ -149,7 +149,7 @@ public class ChooseLocation : ParentScene {
 				{
 					m_ratingIsCleacked = false;
 						
-						mc_audio.f_playPlayer(0);
+						mc_audio.f_playPlayer(Audio.clip_player_PushButton);
 						
 						// Index 3 is the map locked behind rating; the prompt unlocks it when the
 						// player rates now.
@@ -162,7 +162,7 @@ public class ChooseLocation : ParentScene {
 					
 					m_button_item_isClicked = false;
 					
-					mc_view.f_changeLocation (8);
+					mc_view.f_changeLocation (View.m_scene_choose_girl);
 
 				} else if (obj_scroll.localPosition.x > 0) {
 					

@@ -131,7 +131,7 @@ public class CupBoard : MonoBehaviour
 	{
 		
 		// Scenes 0 and 1 have no wardrobe, so input is ignored there.
-		if (View.m_currentScene != 1 && View.m_currentScene != 0 && !isNentGo && !isCouratineGo) {
+		if (View.m_currentScene != View.m_scene_chooseLocation && View.m_currentScene != View.m_scene_mainMenu && !isNentGo && !isCouratineGo) {
 			
 			if (Input.GetMouseButtonDown (0)) {
 
@@ -219,7 +219,7 @@ public class CupBoard : MonoBehaviour
 	{
 		
 		// Scenes 0, 1 and 8 have no wardrobe.
-		if (_scene == 0 || _scene == 1 || _scene == 8) {
+		if (_scene == View.m_scene_mainMenu || _scene == View.m_scene_chooseLocation || _scene == View.m_scene_choose_girl) {
 			
 			obj_cupboard.SetActive (false);
 			
@@ -228,7 +228,7 @@ public class CupBoard : MonoBehaviour
 			obj_cupboard.SetActive (true);
 					
 			// Category 7 is hair, which is shown first on every scene.
-			f_showSpritesOnCupBoard (7);
+			f_showSpritesOnCupBoard (Scene.m_but_hair);
 		}
 	}
 
@@ -261,7 +261,7 @@ public class CupBoard : MonoBehaviour
 		// Every category change resets the scroll to its top limit y = 1.
 		tr_scroll.localPosition = new Vector3 (-0.8f, 1f, -0.2f);
 
-		if (_item == 7) {
+		if (_item == Scene.m_but_hair) {
 			
 			for (int i = 0; i < db.ml_hair.Count; i++) {
 				
@@ -407,7 +407,7 @@ public class CupBoard : MonoBehaviour
 			&& NewThing.indexThing > -1) {
 
 			// Buttons 0 and 7 both mean hair, which is stored apart from the per-scene lists.
-			if (NewThing.indexButton == 0 || NewThing.indexButton == 7) {
+			if (NewThing.indexButton == Girl.b_hair_back || NewThing.indexButton == Girl.b_hair_front) {
 				
 				mc_girl.db.ml_hair [NewThing.indexThing].setUnlocked ();
 

@@ -50,7 +50,7 @@ public class Girl : MonoBehaviour {
 	/// _scene - 2, so scene 2 maps to slot 0.
 	/// </summary>
 	public void f_changeLocation(int _scene) {
-		if (_scene == 0 || _scene == 1 || _scene == 8) {
+		if (_scene == View.m_scene_mainMenu || _scene == View.m_scene_chooseLocation || _scene == View.m_scene_choose_girl) {
 			obj_girl.SetActive (false);
 			obj_girl_back.SetActive (false);
 			obj_back_girl.SetActive (false);
@@ -112,10 +112,10 @@ public class Girl : MonoBehaviour {
 		if (_sprite == _sprNull) {
 			ml_girl_items[_item].m_spr_ren.sprite = null;
 		} else {
-			if (_item == 0) {
+			if (_item == b_hair_back) {
 				ml_girl_items[_item].m_spr_ren.sprite = db.ml_hair[ml_girl_items[_item].m_ml_index].f_getSpriteForBackHair();
 				ml_girl_items[_item].transform.localPosition = db.ml_hair[ml_girl_items[_item].m_ml_index].f_getPositionSpriteForBackHair();
-			} else if (_item == 7) {
+			} else if (_item == b_hair_front) {
 				ml_girl_items[_item].m_spr_ren.sprite = db.ml_hair[ml_girl_items[_item].m_ml_index].f_getSpriteForFrontHair();
 				ml_girl_items[_item].transform.localPosition = db.ml_hair[ml_girl_items[_item].m_ml_index].f_getPositionSpriteForFrontHair();
 			}
@@ -138,7 +138,7 @@ public class Girl : MonoBehaviour {
 	public void f_changeGirlItem(int _but, int _ml_index) {
 		if (_but == b_hair_front) { // b_hair_back and b_hair_front
 			if (!db.ml_hair[_ml_index].isItLocked()) {
-				mc_audio.f_playPlayer(1);
+				mc_audio.f_playPlayer(Audio.clip_player_ChooseDress);
 				ml_girl_items[b_hair_front].m_ml_index = _ml_index;
 				f_hair_setSprite(b_hair_front, b_hair_front);
 				ml_girl_items[b_hair_back].m_ml_index = _ml_index;
@@ -147,7 +147,7 @@ public class Girl : MonoBehaviour {
 			}
 		} else {
 			if (!db.md_girls_scenes[View.m_currentScene][_but][_ml_index].isItLocked()) {
-				mc_audio.f_playPlayer(1);
+				mc_audio.f_playPlayer(Audio.clip_player_ChooseDress);
 				if (_but == d_dress) {
 					// Dress and top/bottom are exclusive; switching to a dress clears both halves
 					// and resets their indices.
@@ -200,7 +200,7 @@ public class Girl : MonoBehaviour {
 		}
 		View.m_taskIsTurnedOn = false;
 		dressForStartScene (View.m_currentScene);
-		mc_audio.f_playPlayer (2);
+		mc_audio.f_playPlayer (Audio.clip_player_AllRight);
 		mc_new_thing.turnedOff ();
 	}
 
@@ -312,7 +312,7 @@ public class Girl : MonoBehaviour {
 		mc_cupboard.f_endMagicForThing ();
 		// Only scenes 2, 4 and 7 randomly choose dress or top/bottom; d_up + 0 or 1 gives d_up or
 		// d_down, and d_down selects a dress.
-		if (View.m_currentScene == 2 || View.m_currentScene == 4 || View.m_currentScene == 7) {
+		if (View.m_currentScene == View.m_scene_dom || View.m_currentScene == View.m_scene_rock_zal || View.m_currentScene == View.m_scene_konferenc_zal) {
 			m_isDressOrUpDown = Random.Range(0, 2) + d_up;
 			if (m_isDressOrUpDown == d_up) {
 				ml_girl_items[d_up].ml_items_on_start_location[View.m_currentScene - 2] = true;
@@ -347,7 +347,7 @@ public class Girl : MonoBehaviour {
 			StartCoroutine ("c_stars");
 			// Integer halving: 28 or 29 opened items gives 14, 56 or 57 gives 28.
 			if (DB.numOfOpenClothes / 2 == 14 || DB.numOfOpenClothes / 2 == 28) {
-				mc_view.f_changeLocation (8);
+				mc_view.f_changeLocation (View.m_scene_choose_girl);
 			} else {
 				if (mc_new_thing.proverka () != 0) {
 					mc_fader.f_Start(C_Fader.TASK_NEW_THING);

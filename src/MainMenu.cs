@@ -48,12 +48,12 @@ public class MainMenu : ParentScene {
 		} else if (Input.GetMouseButtonUp(0)) {
 			// The action fires on release, on the item pressed, wherever the pointer is then.
 			if (m_isClicked) {
-				mc_audio.f_playPlayer(0);
+				mc_audio.f_playPlayer(Audio.clip_player_PushButton);
 				m_isClicked = false;
 				mc_item.f_buttonUp();
 				switch (mc_item.m_index) {
 				case m_mainMenu_play:
-					mc_view.f_changeLocation(8);
+					mc_view.f_changeLocation(View.m_scene_choose_girl);
 					break;
 				case m_mainMenu_ez:
 					ManagerGoogle.f_AssessYourSite ();
@@ -74,7 +74,7 @@ public class MainMenu : ParentScene {
 					} else {
 						soundIsTurnedOn = true;
 						Audio.m_isTurnedOn = true;
-						mc_audio.f_playBack(0);
+						mc_audio.f_playBack(Audio.clip_back_MainMenu);
 						mc_item.GetComponent<SpriteRenderer> ().sprite = ml_but_sound [0];
 					}
 					break;

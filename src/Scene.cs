@@ -63,9 +63,9 @@ public class Scene : ParentScene {
 				// must stay under 10.
 				if(mc_button_item.m_index<m_but_back){
 					mc_cupboard.f_showSpritesOnCupBoard(mc_button_item.m_index);
-					mc_audio.f_playPlayer(3);
+					mc_audio.f_playPlayer(Audio.clip_player_PushButton_Other);
 				}else if(mc_button_item.m_index==m_but_back){
-					mc_audio.f_playPlayer(0);
+					mc_audio.f_playPlayer(Audio.clip_player_PushButton);
 					// Clears the received task before leaving so the next location starts without
 					// one.
 					mc_girl.m_taskIsRecieved=false;

@@ -107,7 +107,7 @@ public class View : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(Input.GetKeyDown(KeyCode.Escape)){
-			mc_audio.f_playPlayer(0);
+			mc_audio.f_playPlayer(Audio.clip_player_PushButton);
 			if(m_currentScene==View.m_scene_mainMenu){
 				Application.Quit();
 			}else if(m_currentScene==View.m_scene_choose_girl){
