@@ -2,13 +2,13 @@ using UnityEngine;
 
 public class Ani_Item : MonoBehaviour 
 {
-	private float m_max_time = 0.02f, m_delta_Ypos = 0.03f, rotation_corner_money_step = 5.0f;
+	private float m_max_time = 0.02f, m_delta_Ypos = 0.03f, rotation_angle_step = 5.0f;
 	public SpriteRenderer m_spr;
 
 	[HideInInspector]
 	public bool isMoving;
 
-	private float m_time, rotation_corner_money, m_a = 1.0f, koef = 1.0f;
+	private float m_time, rotation_angle, m_a = 1.0f, koef = 1.0f;
 	private int k = 0;
 
 	void Start ()
@@ -26,9 +26,9 @@ public class Ani_Item : MonoBehaviour
 		if(isMoving)
 		{
 			m_time = 0.0f;
-			rotation_corner_money -= rotation_corner_money_step;
+			rotation_angle -= rotation_angle_step;
 			transform.position = new Vector3(transform.position.x, transform.position.y + Time.deltaTime / koef, transform.position.z);
-			transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, rotation_corner_money));
+			transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, rotation_angle));
 			if(transform.position.y > 1.4f)
 			{
 				isMoving = false;
@@ -50,7 +50,7 @@ public class Ani_Item : MonoBehaviour
 	{
 		m_delta_Ypos = 0.05f;
 		m_max_time -= 0.02f;
-		rotation_corner_money_step = 15f;
+		rotation_angle_step = 15f;
 	}
 
 	public void f_endData()

@@ -26,7 +26,7 @@ public class Anime : MonoBehaviour {
 		md_anime[6] = ml_anime_office;
 		md_anime[7] = ml_anime_konferenc_zal;
 
-		f_createLocations();
+		f_createItems();
 	}
 
 	void Start () {
@@ -37,7 +37,7 @@ public class Anime : MonoBehaviour {
 
 	}
 
-	void f_createLocations () {
+	void f_createItems () {
 		// Fixed pool of twenty items, created once and reused for every scene.
 		for(int i=0; i<20; i ++) {
 			GameObject obj_loc = Instantiate(obj_game,Vector3.zero,Quaternion.identity) as GameObject;

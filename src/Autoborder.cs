@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class Autoborder : MonoBehaviour 
 {
-	public enum Autoborber
+	public enum Border
 	{
 		Left = 0,
 		Right = 1
 	}
-	public Autoborder.Autoborber me_autoborder;
+	public Autoborder.Border me_autoborder;
 
 	/// <summary>
 	/// The screen's left edge is mapped to world x; Right mirrors it by negating x, which assumes
@@ -16,7 +16,7 @@ public class Autoborder : MonoBehaviour
 	void Start () 
 	{
 		Vector3 delta = Camera.main.ScreenToWorldPoint(new Vector3(0f, 121f, 0f));
-		transform.position = new Vector3(me_autoborder == Autoborder.Autoborber.Right ? -delta.x : delta.x, transform.position.y, transform.position.z);
+		transform.position = new Vector3(me_autoborder == Autoborder.Border.Right ? -delta.x : delta.x, transform.position.y, transform.position.z);
 	}
 	
 

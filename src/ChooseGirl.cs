@@ -22,7 +22,7 @@ public class ChooseGirl : ParentScene
 	private RaycastHit m_hit;
 
 	private Button_Item mc_button_item;
-	private ChooseGirl_Item mc_choose_location_item;
+	private ChooseGirl_Item mc_choose_girl_item;
 
 	private bool m_button_item_isClicked, m_choose_location_item_isClicked;
 
@@ -31,14 +31,14 @@ public class ChooseGirl : ParentScene
 	public View mc_view;
 	public Audio mc_audio;
 
-	private bool m_mapIsCleacked, m_ratingIsCleacked;
+	private bool m_cardIsClicked, m_ratingIsClicked;
 
 	private float m_step_x_for_create_map = 1.5f;
 
 	private float m_LeftPosition, m_RightPosition, x_begin, x_finish;
 
 	[HideInInspector]
-	public bool isCouratineGo, isNentGo;
+	public bool isCoroutineGo, isNentGo;
 
 	private float m_X_deltaPosition;
 	private Touch touch;
@@ -80,7 +80,7 @@ public class ChooseGirl : ParentScene
 		// is running.
 		if(View.m_currentScene == View.m_scene_choose_girl)
 		{
-			if(!isNentGo && !isCouratineGo)
+			if(!isNentGo && !isCoroutineGo)
 			{
 				if(Input.GetMouseButtonDown(0))
 				{
@@ -96,18 +96,18 @@ public class ChooseGirl : ParentScene
 						// keeps the grab point fixed.
 						m_delta_position = (Camera.main.ScreenToWorldPoint(Input.mousePosition).x - obj_scroll.localPosition.x);
 						
-						if(m_hit.collider.CompareTag("choose_girlloc") && !isCouratineGo)
+						if(m_hit.collider.CompareTag("choose_girlloc") && !isCoroutineGo)
 						{
-							m_mapIsCleacked = true;
+							m_cardIsClicked = true;
 
-							mc_choose_location_item = m_hit.collider.GetComponent<ChooseGirl_Item>();
-							m_coord = mc_choose_location_item.transform.position.x;
+							mc_choose_girl_item = m_hit.collider.GetComponent<ChooseGirl_Item>();
+							m_coord = mc_choose_girl_item.transform.position.x;
 
-							setChosenGirl(mc_choose_location_item.m_index);
+							setChosenGirl(mc_choose_girl_item.m_index);
 						}
-						else if(m_hit.collider.CompareTag("rating") && !isCouratineGo)
+						else if(m_hit.collider.CompareTag("rating") && !isCoroutineGo)
 						{
-							m_ratingIsCleacked = true;
+							m_ratingIsClicked = true;
 						}
 						else if(m_hit.collider.CompareTag("button"))
 						{
@@ -119,23 +119,23 @@ public class ChooseGirl : ParentScene
 				}
 				else if(Input.GetMouseButtonUp(0))
 				{
-					if(m_mapIsCleacked)
+					if(m_cardIsClicked)
 					{
 						mc_audio.f_playPlayer(Audio.clip_player_PushButton);
 
-						m_mapIsCleacked = false;
-						m_map = mc_choose_location_item.m_index;
+						m_cardIsClicked = false;
+						m_map = mc_choose_girl_item.m_index;
 
-						if(mc_choose_location_item.m_isCanPushed)
+						if(mc_choose_girl_item.m_isCanPushed)
 						{
 							// Only the card scaled up near the centre (m_isCanPushed) opens; a
 							// side card just selects the girl.
 							mc_view.f_changeLocation(View.m_scene_chooseLocation);
 						}
 					}
-					else if(m_ratingIsCleacked)
+					else if(m_ratingIsClicked)
 					{
-						m_ratingIsCleacked = false;
+						m_ratingIsClicked = false;
 						mc_audio.f_playPlayer(Audio.clip_player_PushButton);
 					}
 					else if(m_button_item_isClicked)
@@ -166,7 +166,7 @@ public class ChooseGirl : ParentScene
 						{
 							// The index is truncated toward zero. For example, x = -2.2 gives -1,
 							// which is the card at -1.5.
-							int speed = (int)(obj_scroll.localPosition.x / m_step_x_for_create_map);
+							int _slot = (int)(obj_scroll.localPosition.x / m_step_x_for_create_map);
 						
 							x_begin = obj_scroll.localPosition.x;
 
@@ -174,42 +174,42 @@ public class ChooseGirl : ParentScene
 							// neighbour card; otherwise the scroll snaps to the nearest card.
 							if(m_X_deltaPosition > 1f)
 							{
-								x_finish = m_step_x_for_create_map * (speed);
+								x_finish = m_step_x_for_create_map * (_slot);
 							}
 							else if(m_X_deltaPosition < -1f)
 							{
 								// Moving left is blocked on the last open map so the scroll never
 								// passes m_RightPosition.
-								if(speed * -1 < m_open_maps - 1)
+								if(_slot * -1 < m_open_maps - 1)
 								{
-									x_finish = m_step_x_for_create_map * (speed - 1);
+									x_finish = m_step_x_for_create_map * (_slot - 1);
 								}
 								else
 								{
-									x_finish = m_step_x_for_create_map * (speed);
+									x_finish = m_step_x_for_create_map * (_slot);
 								}
 							}
 							else
 							{
-								float _c = obj_scroll.localPosition.x - m_step_x_for_create_map * speed;
+								float _c = obj_scroll.localPosition.x - m_step_x_for_create_map * _slot;
 
 								// A remainder beyond half a step snaps to the next card. For
 								// example, x = -2.4 gives a remainder of -0.9, which snaps to
 								// -3.0.
 								if(_c < -1 * m_step_x_for_create_map / 2)
 								{
-									if(speed * -1 < m_open_maps - 1)
+									if(_slot * -1 < m_open_maps - 1)
 									{
-										_c = m_step_x_for_create_map * (speed - 1);
+										_c = m_step_x_for_create_map * (_slot - 1);
 									}
 									else
 									{
-										_c = m_step_x_for_create_map * (speed);
+										_c = m_step_x_for_create_map * (_slot);
 									}
 								}
 								else
 								{
-									_c = m_step_x_for_create_map * speed;
+									_c = m_step_x_for_create_map * _slot;
 								}
 
 								x_finish = _c;
@@ -228,14 +228,14 @@ public class ChooseGirl : ParentScene
 						
 						if(touch.phase == TouchPhase.Moved)
 						{
-							if(m_mapIsCleacked)
+							if(m_cardIsClicked)
 							{
 								// A card that moved more than 0.02 since the press counts as a
 								// drag, not a tap.
-								if(mc_choose_location_item.transform.position.x - m_coord > 0.02 || mc_choose_location_item.transform.position.x - m_coord < -0.02)
+								if(mc_choose_girl_item.transform.position.x - m_coord > 0.02 || mc_choose_girl_item.transform.position.x - m_coord < -0.02)
 								{
-									m_mapIsCleacked = false;
-									m_ratingIsCleacked = false;
+									m_cardIsClicked = false;
+									m_ratingIsClicked = false;
 								}
 							}
 							
@@ -273,7 +273,7 @@ public class ChooseGirl : ParentScene
 	/// </summary>
 	IEnumerator continueMoving()
 	{
-		isCouratineGo = true;
+		isCoroutineGo = true;
 
 		float _counter = 0.0f;
 		float _delta_step_del = 0.02f;
@@ -304,7 +304,7 @@ public class ChooseGirl : ParentScene
 
 		obj_scroll.position = new Vector3(x_finish, obj_scroll.localPosition.y, obj_scroll.localPosition.z);
 
-		isCouratineGo = false;
+		isCoroutineGo = false;
 	}
 
 	/// <summary>
@@ -313,7 +313,7 @@ public class ChooseGirl : ParentScene
 	/// </summary>
 	public void f_allAgain()
 	{
-		isCouratineGo = false;
+		isCoroutineGo = false;
 		isNentGo = false;
 
 

@@ -47,8 +47,8 @@ public class ChooseLocation : ParentScene {
 	
 	public Ocenka mc_ocenka;
 	
-	private bool m_mapIsCleacked;
-	private bool m_ratingIsCleacked;
+	private bool m_mapIsClicked;
+	private bool m_ratingIsClicked;
 	
 	private float m_LeftPosition;
 	private float m_RightPosition;
@@ -57,7 +57,7 @@ public class ChooseLocation : ParentScene {
 	private float x_finish;
 	
 	[HideInInspector]
-	public bool isCouratineGo;
+	public bool isCoroutineGo;
 	[HideInInspector]
 	public bool isNentGo;
 	
@@ -84,7 +84,7 @@ public class ChooseLocation : ParentScene {
 	void Update ()
 	{
 		// Input is ignored while the snap coroutine runs so a new drag cannot fight the animation.
-		if (!isNentGo && !isCouratineGo) {
+		if (!isNentGo && !isCoroutineGo) {
 			if (Input.GetMouseButtonDown (0)) {
 
 				// Stopped by name, which only works because it is also started by its string name.
@@ -101,16 +101,16 @@ public class ChooseLocation : ParentScene {
 					// scroll relative to where the finger grabbed it.
 					m_delta_position = Camera.main.ScreenToWorldPoint(Input.mousePosition).x - obj_scroll.localPosition.x;
 
-					if (m_hit.collider.CompareTag ("choose_location") && !isCouratineGo) {
-						m_mapIsCleacked = true;
+					if (m_hit.collider.CompareTag ("choose_location") && !isCoroutineGo) {
+						m_mapIsClicked = true;
 						
 						mc_choose_location_item = m_hit.collider.GetComponent<ChooseLocation_Item>();
 						
 						m_coord = mc_choose_location_item.transform.position.x;
 					} 
-					else if(m_hit.collider.CompareTag ("rating") && !isCouratineGo)
+					else if(m_hit.collider.CompareTag ("rating") && !isCoroutineGo)
 					{
-						m_ratingIsCleacked = true;
+						m_ratingIsClicked = true;
 						
 						// The lock sits on its map, so the map's movement tells a drag from a tap.
 						mc_choose_location_item = m_hit.collider.transform.parent.GetComponent<ChooseLocation_Item>();
@@ -129,11 +129,11 @@ public class ChooseLocation : ParentScene {
 
 				// A map tap counts only if the map did not move more than 0.02 during the touch;
 				// the drag branch clears this flag otherwise.
-				if (m_mapIsCleacked) {
+				if (m_mapIsClicked) {
 
 					mc_audio.f_playPlayer(Audio.clip_player_PushButton);
 
-					m_mapIsCleacked = false;
+					m_mapIsClicked = false;
 					
 					m_map = mc_choose_location_item.m_index;
 					
@@ -145,9 +145,9 @@ public class ChooseLocation : ParentScene {
 					}
 
 				} 
-				else if(m_ratingIsCleacked)
+				else if(m_ratingIsClicked)
 				{
-					m_ratingIsCleacked = false;
+					m_ratingIsClicked = false;
 						
 						mc_audio.f_playPlayer(Audio.clip_player_PushButton);
 						
@@ -188,7 +188,7 @@ public class ChooseLocation : ParentScene {
 					
 					// Cast truncates toward zero, so for negative x it picks the map nearer the
 					// start. Example: x = -2.0 gives -1, i.e. x_finish -1.5 unless moving further.
-					int m_integer = (int)(obj_scroll.localPosition.x / m_step_x_for_create_map);
+					int _slot = (int)(obj_scroll.localPosition.x / m_step_x_for_create_map);
 					
 					x_begin = obj_scroll.localPosition.x;
 					
@@ -196,43 +196,43 @@ public class ChooseLocation : ParentScene {
 					// the nearest slot wins by half-step rounding.
 					if (m_X_deltaPosition > 1f) {
 						
-						x_finish = m_step_x_for_create_map * (m_integer);
+						x_finish = m_step_x_for_create_map * (_slot);
 						
 					} else if (m_X_deltaPosition < -1f) {
 						
-						// m_integer is zero or negative, so negating it gives the map number;
+						// _slot is zero or negative, so negating it gives the map number;
 						// stepping further is blocked at the last open map.
-						if(m_integer * -1 < m_open_maps - 1)
+						if(_slot * -1 < m_open_maps - 1)
 						{
-							x_finish = m_step_x_for_create_map * (m_integer - 1);
+							x_finish = m_step_x_for_create_map * (_slot - 1);
 						}
 						else
 						{
-							x_finish = m_step_x_for_create_map * (m_integer);
+							x_finish = m_step_x_for_create_map * (_slot);
 						}
 						
 					} else {
 						
-						float m_delta = obj_scroll.localPosition.x
-							- m_step_x_for_create_map * (m_integer);
+						float _delta = obj_scroll.localPosition.x
+							- m_step_x_for_create_map * (_slot);
 						
-						if (m_delta < -1f * m_step_x_for_create_map / 2) {
+						if (_delta < -1f * m_step_x_for_create_map / 2) {
 							
-							if(m_integer * -1 < m_open_maps - 1)
+							if(_slot * -1 < m_open_maps - 1)
 							{
-								m_delta = m_step_x_for_create_map * (m_integer - 1);
+								_delta = m_step_x_for_create_map * (_slot - 1);
 							}
 							else
 							{
-								m_delta = m_step_x_for_create_map * (m_integer);
+								_delta = m_step_x_for_create_map * (_slot);
 							}
 							
 						} else {
 							
-							m_delta = m_step_x_for_create_map * (m_integer);
+							_delta = m_step_x_for_create_map * (_slot);
 						}
 						
-						x_finish = m_delta;
+						x_finish = _delta;
 						
 					}
 					
@@ -245,13 +245,13 @@ public class ChooseLocation : ParentScene {
 				
 				if (touch.phase == TouchPhase.Moved) {
 					
-					if (m_mapIsCleacked || m_ratingIsCleacked) {
+					if (m_mapIsClicked || m_ratingIsClicked) {
 						// Moving the map beyond 0.02 world units turns the tap into a drag and
 						// cancels both tap flags.
 						if (mc_choose_location_item.transform.position.x - m_coord > 0.02
 							    || mc_choose_location_item.transform.position.x - m_coord < -0.02) {
-							m_mapIsCleacked = false;
-							m_ratingIsCleacked = false;
+							m_mapIsClicked = false;
+							m_ratingIsClicked = false;
 						}
 					}
 					
@@ -285,39 +285,39 @@ public class ChooseLocation : ParentScene {
 	/// </summary>
 	private IEnumerator continueMoving ()
 	{
-		isCouratineGo = true;
+		isCoroutineGo = true;
 		
-		float m_counter = 0f;
+		float _counter = 0f;
 
-		float m_delta_x = x_finish - x_begin;
+		float _delta_x = x_finish - x_begin;
 
 		// Truncated step count; the extra loop pass plus the final assignment absorb the
 		// remainder.
-		int m_num = (int)(m_delta_x / 0.09f);
+		int _num = (int)(_delta_x / 0.09f);
 		
-		float m_step = 0;
-		if (m_delta_x > 0) {
-			m_step = 0.09f;
+		float _step = 0;
+		if (_delta_x > 0) {
+			_step = 0.09f;
 		} else {
-			m_step = -0.09f;
-			m_num = m_num * (-1);
+			_step = -0.09f;
+			_num = _num * (-1);
 		}
 		
-		while (m_counter < m_num + 1) {
+		while (_counter < _num + 1) {
 			
 			yield return new WaitForSeconds (0.02f);
 			
-			m_counter += 1;
+			_counter += 1;
 			
 			// Writes world x while y and z come from local coordinates; this stays consistent only
 			// while the scroll's parent has no offset.
-			obj_scroll.position = new Vector3 (obj_scroll.position.x + m_step, obj_scroll.localPosition.y, obj_scroll.localPosition.z);
+			obj_scroll.position = new Vector3 (obj_scroll.position.x + _step, obj_scroll.localPosition.y, obj_scroll.localPosition.z);
 			
 		}
 	
 		obj_scroll.position = new Vector3 (x_finish, obj_scroll.localPosition.y, obj_scroll.localPosition.z);
 		
-		isCouratineGo = false;
+		isCoroutineGo = false;
 		
 	}
 	
@@ -326,7 +326,7 @@ public class ChooseLocation : ParentScene {
 	/// </summary>
 	public void f_allAgain()
 	{
-		isCouratineGo = false;
+		isCoroutineGo = false;
 		isNentGo = false;
 
 		if(ml_locations.Count > 0)
@@ -342,39 +342,39 @@ public class ChooseLocation : ParentScene {
 	
 	private void f_createLocations()
 	{
-		GameObject __gameObj;
+		GameObject _gameObj;
 		
-		float __m_position_x = 0f;
-		float __m_position_y = -0.1f;
-		float __m_position_z = -1f;
+		float _position_x = 0f;
+		float _position_y = -0.1f;
+		float _position_z = -1f;
 		
-		float __deltaPosition_x = 1.5f;
+		float _deltaPosition_x = 1.5f;
 		
 		for(int i = 0; i < ml_spr_locations.Count; i++)
 		{
 			
-			__gameObj = Instantiate(obj_location, Vector3.zero, Quaternion.identity) as GameObject;
+			_gameObj = Instantiate(obj_location, Vector3.zero, Quaternion.identity) as GameObject;
 			
-			__gameObj.transform.parent = m_scroll;
+			_gameObj.transform.parent = m_scroll;
 			
-			__gameObj.transform.localPosition = new Vector3(__m_position_x, __m_position_y, __m_position_z);
+			_gameObj.transform.localPosition = new Vector3(_position_x, _position_y, _position_z);
 
-			ml_locations.Add(__gameObj.GetComponent<ChooseLocation_Item>());
+			ml_locations.Add(_gameObj.GetComponent<ChooseLocation_Item>());
 			
 			// Scene indices start at 2; 0, 1 and 8 are used by other screens.
-			__gameObj.GetComponent<ChooseLocation_Item>().f_start(i + 2);
+			_gameObj.GetComponent<ChooseLocation_Item>().f_start(i + 2);
 			
-			__gameObj.GetComponent<ChooseLocation_Item>().m_location.sprite = ml_spr_locations[i];
+			_gameObj.GetComponent<ChooseLocation_Item>().m_location.sprite = ml_spr_locations[i];
 			
-			__m_position_x += __deltaPosition_x;
+			_position_x += _deltaPosition_x;
 			
 			// Lock overlay for the rating map; the "rating" tag routes its tap to the rating
 			// branch in Update.
 			if(i == 3 && View.stat_setRating == 0)
 			{
-				__gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
-				__gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_lock;
-				__gameObj.GetComponent<ChooseLocation_Item>().obj_button.tag = "rating";
+				_gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
+				_gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_lock;
+				_gameObj.GetComponent<ChooseLocation_Item>().obj_button.tag = "rating";
 			}
 			
 			// -1 means no start day is recorded; treated like the first week, with maps 4 and 5
@@ -383,26 +383,26 @@ public class ChooseLocation : ParentScene {
 			{
 				if(i == 4)
 				{
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_1_day;
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_1_day;
 				}
 				else if (i == 5)
 				{
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_2_days;
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_2_days;
 				}
 			}
 			else if(View.f_GetDayNow() - View.stat_dayToday < 7)
 			{
 				if(i == 4)
 				{
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_1_day;
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_1_day;
 				}
 				else if (i == 5)
 				{
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_2_days;
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_2_days;
 				}
 			}
 			else if(View.f_GetDayNow() - View.stat_dayToday > 6 &&
@@ -410,8 +410,8 @@ public class ChooseLocation : ParentScene {
 			{
 				if(i == 5)
 				{
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
-					__gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_1_day;
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.SetActive(true);
+					_gameObj.GetComponent<ChooseLocation_Item>().obj_button.GetComponent<SpriteRenderer>().sprite = m_1_day;
 				}
 			}
 		}

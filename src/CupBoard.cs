@@ -25,7 +25,7 @@ public class CupBoard : MonoBehaviour
 	
 	public StarsAnime mc_stars_anime;
 	
-	private bool m_mapIsCleacked;
+	private bool m_itemIsClicked;
 	
 	/// <summary>
 	/// Maximum scroll y per category for each scene; the minimum is always 1.
@@ -46,7 +46,7 @@ public class CupBoard : MonoBehaviour
 	public List<CupBoard_Item> ml_cupboard_items = new List<CupBoard_Item> ();
 
 	[HideInInspector]
-	public bool isCouratineGo;
+	public bool isCoroutineGo;
 	[HideInInspector]
 	public bool isNentGo;
 	
@@ -123,7 +123,7 @@ public class CupBoard : MonoBehaviour
 		md_scale_girls_scenes[2] = 1.1f;
 		md_scale_girls_scenes[6] = 1.1f;
 		
-		f_createLocations ();
+		f_createItems ();
 	}
 
 	// Update is called once per frame
@@ -131,7 +131,7 @@ public class CupBoard : MonoBehaviour
 	{
 		
 		// Scenes 0 and 1 have no wardrobe, so input is ignored there.
-		if (View.m_currentScene != View.m_scene_chooseLocation && View.m_currentScene != View.m_scene_mainMenu && !isNentGo && !isCouratineGo) {
+		if (View.m_currentScene != View.m_scene_chooseLocation && View.m_currentScene != View.m_scene_mainMenu && !isNentGo && !isCoroutineGo) {
 			
 			if (Input.GetMouseButtonDown (0)) {
 
@@ -143,8 +143,8 @@ public class CupBoard : MonoBehaviour
 					
 					m_delta_position =Camera.main.ScreenToWorldPoint(Input.mousePosition).y - tr_scroll.localPosition.y;
 
-					if (m_hit.collider.CompareTag ("obj_cupboard_item") && !isCouratineGo) {
-						m_mapIsCleacked = true;
+					if (m_hit.collider.CompareTag ("obj_cupboard_item") && !isCoroutineGo) {
+						m_itemIsClicked = true;
 						
 						mc_cupboard_item = m_hit.collider.GetComponent<CupBoard_Item> ();
 						m_coord = mc_cupboard_item.transform.position.y;
@@ -153,10 +153,10 @@ public class CupBoard : MonoBehaviour
 				
 			} else if (Input.GetMouseButtonUp (0)) {
 				
-				if (m_mapIsCleacked) {
+				if (m_itemIsClicked) {
 					
 					
-					m_mapIsCleacked = false;
+					m_itemIsClicked = false;
 
 
 					// Applies the chosen item; no movement check happens on release, only during
@@ -171,11 +171,11 @@ public class CupBoard : MonoBehaviour
 				
 				if (touch.phase == TouchPhase.Moved) {
 					
-					if (m_mapIsCleacked) {
+					if (m_itemIsClicked) {
 						if (mc_cupboard_item.transform.position.y - m_coord > 0.02
 							    || mc_cupboard_item.transform.position.y - m_coord < -0.02) {
 							
-							m_mapIsCleacked = false;
+							m_itemIsClicked = false;
 							
 						}
 					}
@@ -232,22 +232,22 @@ public class CupBoard : MonoBehaviour
 		}
 	}
 
-	private void f_createLocations ()
+	private void f_createItems ()
 	{
 		
-		GameObject __gameObj;
+		GameObject _gameObj;
 		
 		// Fixed pool of 22 slots; any category or hair list longer than this overflows the list
 		// index.
 		for (int i = 0; i < 22; i++) {
 			
-			__gameObj = Instantiate (obj_cupboard_item, Vector3.zero, Quaternion.identity) as GameObject;
+			_gameObj = Instantiate (obj_cupboard_item, Vector3.zero, Quaternion.identity) as GameObject;
 			
-			__gameObj.transform.parent = tr_scroll;
+			_gameObj.transform.parent = tr_scroll;
 			
-			__gameObj.GetComponent<CupBoard_Item> ().m_index = i;
+			_gameObj.GetComponent<CupBoard_Item> ().m_index = i;
 			
-			ml_cupboard_items.Add (__gameObj.GetComponent<CupBoard_Item> ());
+			ml_cupboard_items.Add (_gameObj.GetComponent<CupBoard_Item> ());
 			
 		}
 		

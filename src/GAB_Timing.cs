@@ -30,18 +30,18 @@ public class GAB_Timing
     /// </summary>
     /// <param name="_category"></param>
     /// <param name="_userTimingVarName"></param>
-    /// <param name="_timeInMS"></param>
+    /// <param name="_timeInSec"></param>
     /// <param name="_timingLabel"></param>
-    public GAB_Timing( Category _category, string _userTimingVarName, float _timeInMS, string _timingLabel )
+    public GAB_Timing( Category _category, string _userTimingVarName, float _timeInSec, string _timingLabel )
     {
         m_category = _category.ToString();
         m_userTimingVarName = _userTimingVarName;
-        // Despite its name, _timeInMS is in seconds. Example: a previous 2.0 and a new 2.35 give
+        // The time is in seconds, the result in ms. Example: a previous 2.0 and a new 2.35 give
         // 350 ms, truncated. There is no floor, so this can be 0 or negative.
-        m_timeInMS = (int)( ( _timeInMS - m_timeInput ) * 1000 );
+        m_timeInMS = (int)( ( _timeInSec - m_timeInput ) * 1000 );
         m_timingLabel = _timingLabel;
 
         // This becomes the start point of the next timing.
-        m_timeInput = _timeInMS;
+        m_timeInput = _timeInSec;
     }
 }

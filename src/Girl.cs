@@ -58,7 +58,7 @@ public class Girl : MonoBehaviour {
 			obj_girl.SetActive (true);
 			// Must run before dressForStartScene, since it rewrites which of dress or top/bottom
 			// is worn in this location.
-			f_setStartLocationDressses ();
+			f_setStartLocationDresses ();
 			obj_girl.transform.localPosition = ml_vectors [_scene - 2];
 			dressForStartScene (_scene);
 			obj_girl_back.SetActive (true);
@@ -307,7 +307,7 @@ public class Girl : MonoBehaviour {
 		}
 	}
 
-	private void f_setStartLocationDressses() {
+	private void f_setStartLocationDresses() {
 		mc_anime.f_setEndOfAnimation ();
 		mc_cupboard.f_endMagicForThing ();
 		// Only scenes 2, 4 and 7 randomly choose dress or top/bottom; d_up + 0 or 1 gives d_up or

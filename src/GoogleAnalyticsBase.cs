@@ -17,7 +17,7 @@ public static class GoogleAnalyticsBase
 	// Бдентификатор отслеживания как в AnaliticsEnum
 	private static string m_idAppAnalitics = string.Empty;
 	private static string m_versionApp = string.Empty;
-	private static string m_bundleIndentifier = string.Empty;
+	private static string m_bundleIdentifier = string.Empty;
 	private static string m_appname = string.Empty;
 	private static string m_mainScreen = string.Empty;
 	
@@ -41,12 +41,12 @@ public static class GoogleAnalyticsBase
 		if( !m_isInit )
         {
 			m_idAppAnalitics = _idAppAnalitics;
-			m_bundleIndentifier	= ManagerGoogle.f_GetAppPackage();
-			string[] _spleat	= m_bundleIndentifier.Split( '.' );
+			m_bundleIdentifier	= ManagerGoogle.f_GetAppPackage();
+			string[] _split	= m_bundleIdentifier.Split( '.' );
 			// Needs a package name with at least three dot-separated parts, otherwise indexing
 			// throws. For example, with "a.b.c" the name is "c" and the main screen is "b.c".
-			m_appname			= _spleat[ 2 ];
-			m_mainScreen		= _spleat[ 1 ] + "." + _spleat[ 2 ];
+			m_appname			= _split[ 2 ];
+			m_mainScreen		= _split[ 1 ] + "." + _split[ 2 ];
 			// Reported version: app name, market tag and app name from ManagerGoogle joined by
 			// underscores.
 			m_versionApp		= m_appname + "_" + _bundleMarket + "_" + ManagerGoogle.f_GetAppName();

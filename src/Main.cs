@@ -119,7 +119,7 @@ public static class Main {
 			for (int i = 0; i < ml_buttons.Count; i++) {
 				f_button("Category " + ml_buttons[i], mc_room.transform, new Vector3(-1.1f, 0.75f - 0.3f * i, -2f), ml_buttons[i]);
 			}
-			f_button("Back", mc_room.transform, new Vector3(-1.35f, 0.9f, -2f), Scene.m_but_back).gameObject.AddComponent<Autoborder>().me_autoborder = Autoborder.Autoborber.Left;
+			f_button("Back", mc_room.transform, new Vector3(-1.35f, 0.9f, -2f), Scene.m_but_back).gameObject.AddComponent<Autoborder>().me_autoborder = Autoborder.Border.Left;
 			f_button("Photo", mc_room.transform, new Vector3(0.3f, 0.85f, -2f), Scene.m_but_photo);
 			mc_room.mc_view = mc_view;
 			mc_room.mc_db = mc_db;

@@ -61,7 +61,7 @@ public class NewThing : MonoBehaviour {
 	/// hair slot present, so it can count twice.
 	/// </summary>
 	public int proverka() {
-		int cntOfNoneBlockedThings = 0;
+		int cntOfBlockedThings = 0;
 		if (indexButton == -1) {
 			// First call starts the lap after slot 1.
 			indexButton = 1;
@@ -76,19 +76,19 @@ public class NewThing : MonoBehaviour {
 				if (tempIndexButton == Girl.b_hair_back || tempIndexButton == Girl.b_hair_front) {
 					for (int i = 0; i < mc_girl.db.ml_hair.Count; i++) {
 						if (mc_girl.db.ml_hair [i].isItLocked ()) {
-							cntOfNoneBlockedThings++;
+							cntOfBlockedThings++;
 						}
 					}
 				} else {
 					for (int i = 0; i < mc_girl.db.md_girls_scenes [View.m_currentScene][tempIndexButton].Count; i++) {
 						if (mc_girl.db.md_girls_scenes [View.m_currentScene][tempIndexButton] [i].isItLocked ()) {
-							cntOfNoneBlockedThings++;
+							cntOfBlockedThings++;
 						}
 					}
 				}
 			}
 			if (tempIndexButton == indexButton) {
-				return cntOfNoneBlockedThings;
+				return cntOfBlockedThings;
 			}
 		}
 	}

@@ -11,7 +11,7 @@ public class StarsAnime : MonoBehaviour {
 
 	// Use this for initialization
 	void Awake () {
-		f_createLocations();
+		f_createItems();
 	}
 	
 	void Start () {
@@ -23,7 +23,7 @@ public class StarsAnime : MonoBehaviour {
 		
 	}
 
-	private void	f_createLocations(){
+	private void	f_createItems(){
 		// Even pool slots get stars[0], odd ones stars[1]; stars needs at least two entries.
 		for(int x=0;x<40;x++){
 			GameObject obj_game1=Instantiate(obj_game,Vector3.zero,Quaternion.identity) as GameObject;

@@ -158,7 +158,7 @@ public class PartTests
 		Assert.Equal(Screen.dpi / 160, ads.transform.localScale.y, 3);
 
 		var right = new GameObject("Right edge").AddComponent<Autoborder>();
-		right.me_autoborder = Autoborder.Autoborber.Right;
+		right.me_autoborder = Autoborder.Border.Right;
 		game.Run("wait 0.1");
 		Assert.Equal(1.5f, right.transform.position.x, 3);
 

@@ -37,9 +37,9 @@ namespace Ralvoro.AppInfo
         /// <summary>
         /// Получение информации из класса Android
         /// </summary>
-        /// <param name="_metodName">Метод получения информации</param>
+        /// <param name="_methodName">Метод получения информации</param>
         /// <returns>Информация</returns>
-        private static string GetAppInfo( string _metodName )
+        private static string GetAppInfo( string _methodName )
         {
             // Uses Android classes with no platform check, so it works only on an Android device.
             AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass( "com.unity3d.player.UnityPlayer" );
@@ -48,7 +48,7 @@ namespace Ralvoro.AppInfo
             AndroidJavaClass clsUtil = new AndroidJavaClass( "com.dradetec.appInfo.AppInfo" );
             // Whatever the native method returns comes back as a string, including the version
             // code.
-            return clsUtil.CallStatic<string>( _metodName, obj_Activity );
+            return clsUtil.CallStatic<string>( _methodName, obj_Activity );
         }
     }
 
